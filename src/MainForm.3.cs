@@ -10,6 +10,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
+using WindowsFormsApp;
 
 namespace ZE300
 {
@@ -380,7 +381,6 @@ namespace ZE300
 
             }
         }
-        Queue queue_rx = new Queue();
         /// <summary>
         /// Sleep(1) gives more bytes of a frame time to arrive before reading. comm_is_lock keeps
         /// timer_uartcomm_Tick from transmitting during the read.
@@ -413,12 +413,12 @@ namespace ZE300
 
         private void button_ReadUserPara_Click(object sender, EventArgs e)
         {
-            TransmitProtocolCmd((byte)CommListDefine.PC_CMD_READ_USER_PARAMETER, null, 0);
+            TransmitProtocolCmd((byte)CmdStruct.eGetUserPara, null, 0);
         }
 
         private void button_GetMotorPara_Click(object sender, EventArgs e)
         {
-            TransmitProtocolCmd((byte)CommListDefine.PC_CMD_READ_MOTOR_PARAMETER, null, 0);
+            TransmitProtocolCmd((byte)CmdStruct.eGetMotorPara, null, 0);
         }
         /// <summary>
         /// Each tab's parameters are read on demand: 0 is user, 1 is motor, 2 is motion control.
@@ -429,13 +429,13 @@ namespace ZE300
             switch (tabControl_para.SelectedIndex)
             {
                 case 0:
-                    TransmitProtocolCmd((byte)CommListDefine.PC_CMD_READ_USER_PARAMETER, null, 0);
+                    TransmitProtocolCmd((byte)CmdStruct.eGetUserPara, null, 0);
                     break;
                 case 1:
-                    TransmitProtocolCmd((byte)CommListDefine.PC_CMD_READ_MOTOR_PARAMETER, null, 0);
+                    TransmitProtocolCmd((byte)CmdStruct.eGetMotorPara, null, 0);
                     break;
                 case 2:
-                    TransmitProtocolCmd((byte)CommListDefine.PC_CMD_READ_MOTION_CONTROL_PARAMETER, null, 0);
+                    TransmitProtocolCmd((byte)CmdStruct.eGetMotionCtrlPara, null, 0);
                     break;
                 default:
                     break;
@@ -493,7 +493,7 @@ namespace ZE300
             data[13] = overCurrentTimes;
             data[14] = maxTemper;
             data[15] = overTemperTimes;
-            TransmitProtocolCmd((byte)CommListDefine.PC_CMD_WRITE_USER_PARAMETER, data, (byte)data.Length);
+            TransmitProtocolCmd((byte)CmdStruct.eWriteAndSaveUserPara, data, (byte)data.Length);
         }
 
         private void button_SaveMotorPara_Click(object sender, EventArgs e)
@@ -517,7 +517,7 @@ namespace ZE300
             Array.ConstrainedCopy(BitConverter.GetBytes(L), 0, data, 21, 4);
             Array.ConstrainedCopy(BitConverter.GetBytes(Kt), 0, data, 25, 4);
             data[29] = Gr;
-            TransmitProtocolCmd((byte)CommListDefine.PC_CMD_WRITE_MOTOR_PARAMETER, data, (byte)data.Length);
+            TransmitProtocolCmd((byte)CmdStruct.eWriteAndSaveMotorPara, data, (byte)data.Length);
         }
 
         private void button_BrowseJsonFile_Click(object sender, EventArgs e)
@@ -562,7 +562,7 @@ namespace ZE300
 
         private void button_GetMotionCtrlPara_Click(object sender, EventArgs e)
         {
-            TransmitProtocolCmd((byte)CommListDefine.PC_CMD_READ_MOTION_CONTROL_PARAMETER, null, 0);
+            TransmitProtocolCmd((byte)CmdStruct.eGetMotionCtrlPara, null, 0);
         }
         /// <summary>
         /// Shared by write and save so both commands send an identical 24-byte block: Kp and Ki as
@@ -590,12 +590,12 @@ namespace ZE300
         private void button_WriteMotionCtrlPara_Click(object sender, EventArgs e)
         {
             byte[] data = button_GetMotionCtrlParaFromGUI();
-            TransmitProtocolCmd((byte)CommListDefine.PC_CMD_WRITE_MOTION_CONTROL_PARAMETER, data, (byte)data.Length);
+            TransmitProtocolCmd((byte)CmdStruct.eWriteMotionCtrlPara, data, (byte)data.Length);
         }
         private void button_SaveMotionCtrlPara_Click(object sender, EventArgs e)
         {
             byte[] data = button_GetMotionCtrlParaFromGUI();
-            TransmitProtocolCmd((byte)CommListDefine.PC_CMD_SAVE_MOTION_CONTROL_PARAMETER, data, (byte)data.Length);
+            TransmitProtocolCmd((byte)CmdStruct.eWriteAndSaveMotionCtrlPara, data, (byte)data.Length);
         }
 
         private void button_ResetPara_Click(object sender, EventArgs e)
@@ -612,8 +612,8 @@ namespace ZE300
                 // Both commands go through the transmit queue in order, so the read is only sent
                 // after the reset has been acknowledged or has timed out. The fields then show the
                 // defaults.
-                TransmitProtocolCmd((byte)CommListDefine.PC_CMD_RESET_PARAMETER, null, 0);
-                TransmitProtocolCmd((byte)CommListDefine.PC_CMD_READ_USER_PARAMETER, null, 0);
+                TransmitProtocolCmd((byte)CmdStruct.eResetSysPara, null, 0);
+                TransmitProtocolCmd((byte)CmdStruct.eGetUserPara, null, 0);
             }
         }
 
@@ -628,28 +628,28 @@ namespace ZE300
             }
             if (DialogResult.Yes == MessageBox.Show(tipStr1, tipStr2, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
             {
-                TransmitProtocolCmd((byte)CommListDefine.PC_CMD_CALIB_ENCODER, null, 0);
+                TransmitProtocolCmd((byte)CmdStruct.eStartCalibEncoder, null, 0);
             }
         }
 
         private void Button_SetZeroPosition_Click(object sender, EventArgs e)
         {
-            TransmitProtocolCmd((byte)CommListDefine.PC_CMD_SET_ZERO_POSITON_HERE, null, 0);
+            TransmitProtocolCmd((byte)CmdStruct.eSetZeroByCurrentRawAngle, null, 0);
         }
 
         private void button_ShortestToHomePosition_Click(object sender, EventArgs e)
         {
-            TransmitProtocolCmd((byte)CommListDefine.PC_CMD_SHORTEST_TO_HOME_POSITION, null, 0);
+            TransmitProtocolCmd((byte)CmdStruct.eShortestHomePosition, null, 0);
         }
 
         private void button_Restart_Click(object sender, EventArgs e)
         {
-            TransmitProtocolCmd((byte)CommListDefine.PC_CMD_RESTART, null, 0);
+            TransmitProtocolCmd((byte)CmdStruct.eRestart, null, 0);
         }
 
         private void button_DisableMotor_Click(object sender, EventArgs e)
         {
-            TransmitProtocolCmd((byte)CommListDefine.PC_CMD_DISABLE, null, 0);
+            TransmitProtocolCmd((byte)CmdStruct.eDisableCtrl, null, 0);
         }
 
         //力矩控制
@@ -662,7 +662,7 @@ namespace ZE300
             byte[] data = new byte[8];
             Array.ConstrainedCopy(BitConverter.GetBytes(ival), 0, data, 0, 4);
             Array.ConstrainedCopy(BitConverter.GetBytes(bval), 0, data, 4, 4);
-            TransmitProtocolCmd((byte)CommListDefine.PC_CMD_CONTROL_TORQUE, data, (byte)data.Length);
+            TransmitProtocolCmd((byte)CmdStruct.eTorqueCtrl, data, (byte)data.Length);
         }
         //速度控制
         private void button_VelCtrl_Click(object sender, EventArgs e)
@@ -674,7 +674,7 @@ namespace ZE300
             byte[] data = new byte[8];
             Array.ConstrainedCopy(BitConverter.GetBytes(ival), 0, data, 0, 4);
             Array.ConstrainedCopy(BitConverter.GetBytes(bval), 0, data, 4, 4);
-            TransmitProtocolCmd((byte)CommListDefine.PC_CMD_CONTROL_VELOCITY, data, (byte)data.Length);
+            TransmitProtocolCmd((byte)CmdStruct.eVelocityCtrl, data, (byte)data.Length);
         }
         //位置控制
         private void button_AbsolutePosCtrl_Click(object sender, EventArgs e)
@@ -686,17 +686,22 @@ namespace ZE300
             Array.ConstrainedCopy(BitConverter.GetBytes(ival), 0, data, 0, 4);
             if (comboBox_PosCtrlType.SelectedIndex == 0)
             {
-                TransmitProtocolCmd((byte)CommListDefine.PC_CMD_CONTROL_ABS_POSITION, data, (byte)data.Length);
+                TransmitProtocolCmd((byte)CmdStruct.eAbsolutePositionCtrl, data, (byte)data.Length);
             }
             else
             {
-                TransmitProtocolCmd((byte)CommListDefine.PC_CMD_CONTROL_REL_POSITION, data, (byte)data.Length);
+                TransmitProtocolCmd((byte)CmdStruct.eRelativePositionCtrl, data, (byte)data.Length);
             }
 
         }
 
         private void timer_uartcomm_Tick(object sender, EventArgs e)
         {
+            // Mono never raises DataReceived, so there the port is read here on each tick.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                serialPort_DataReceived(serialPort, null);
+            }
             //处理接收数据
             if (queue_rx.Count > 0)
             {
@@ -740,7 +745,7 @@ namespace ZE300
                             txbuf = (byte[])queue_tx.Dequeue();
                             // Restart frames and frames to address 0 are sent once without waiting
                             // for an acknowledgement. All others start the resend cycle.
-                            if ((txbuf[3] != (byte)CommListDefine.PC_CMD_RESTART) && (txbuf[2] != 0))
+                            if ((txbuf[3] != (byte)CmdStruct.eRestart) && (txbuf[2] != 0))
                             {
                                 timeout_num = 6;
                                 wait_ack = true;
@@ -748,7 +753,7 @@ namespace ZE300
                             }
                             else
                             {
-                                if (txbuf[3] == (byte)CommListDefine.PC_CMD_RESTART)
+                                if (txbuf[3] == (byte)CmdStruct.eRestart)
                                 {
                                     isRestartCmd = true;
                                 }
@@ -769,10 +774,10 @@ namespace ZE300
                     if (isRestartCmd)
                     {
                         tabControl_para.SelectedIndex = 0;
-                        TransmitProtocolCmd((byte)CommListDefine.PC_CMD_READ_USER_PARAMETER, null, 0);
-                        TransmitProtocolCmd((byte)CommListDefine.PC_CMD_READ_USER_PARAMETER, null, 0);
-                        TransmitProtocolCmd((byte)CommListDefine.PC_CMD_READ_USER_PARAMETER, null, 0);
-                        TransmitProtocolCmd((byte)CommListDefine.PC_CMD_READ_USER_PARAMETER, null, 0);
+                        TransmitProtocolCmd((byte)CmdStruct.eGetUserPara, null, 0);
+                        TransmitProtocolCmd((byte)CmdStruct.eGetUserPara, null, 0);
+                        TransmitProtocolCmd((byte)CmdStruct.eGetUserPara, null, 0);
+                        TransmitProtocolCmd((byte)CmdStruct.eGetUserPara, null, 0);
                     }
                 }
             }
@@ -794,7 +799,7 @@ namespace ZE300
                     byte[] data = new byte[128 + 2];
                     if (writebin_num * 128 >= binchar.Length)
                     {
-                        TransmitProtocolCmd((byte)CommListDefine.PC_CMD_UPDATE_WR_END, null, 0);
+                        TransmitProtocolCmd((byte)CmdStruct.eCheckUpdateData, null, 0);
                         writebin_now = false;
                         if (Convert.ToByte(numericUpDown_ConnectAddr.Value) == 0)
                         {
@@ -818,7 +823,7 @@ namespace ZE300
                         data = (temp2Byte.Concat(data)).ToArray();
                         fill_num += 2;
                         Array.Resize(ref data, fill_num);
-                        TransmitProtocolCmd((byte)CommListDefine.PC_CMD_UPDATE_WR, data, (byte)fill_num);
+                        TransmitProtocolCmd((byte)CmdStruct.eWriteUpdateData, data, (byte)fill_num);
 
                         if (Convert.ToByte(numericUpDown_ConnectAddr.Value) == 0)
                         {
@@ -833,7 +838,7 @@ namespace ZE300
                     // nothing else is queued, so polling never piles up ahead of user commands.
                     if ((isConnBoardSuccess == true) && (queue_tx.Count <= 0))
                     {
-                        TransmitProtocolCmd((byte)CommListDefine.PC_CMD_GET_REALTIME_INFO, null, 0);
+                        TransmitProtocolCmd((byte)CmdStruct.eGetRealtimeInfo, null, 0);
                     }
                 }
             }
