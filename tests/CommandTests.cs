@@ -147,10 +147,10 @@ namespace ServoTool.Tests
                 form.Connect();
                 TabControl tabs = form.Get<TabControl>("tabControl_para");
                 FormHost.Run(() => tabs.SelectedIndex = 1);
+                FormHost.WaitFor(() => form.Text("textBox_motorName").TrimEnd('\0') == "StandIn");
                 form.Set("numericUpDown_VelTc", 0.3m);
                 form.Click("button_Restart");
-                FormHost.WaitFor(() => form.Value("numericUpDown_VelTc") == 0.05m);
-                Assert.Equal(0, FormHost.Run(() => tabs.SelectedIndex));
+                FormHost.WaitFor(() => FormHost.Run(() => tabs.SelectedIndex) == 0 && form.Value("numericUpDown_VelTc") == 0.05m);
                 Assert.Equal("0", form.Text("label_commTimeoutNum"));
             }
         }

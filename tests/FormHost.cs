@@ -23,18 +23,32 @@ namespace ServoTool.Tests
         private static Control StartUiThread()
         {
             Control made = null;
+            Exception failed = null;
             ManualResetEvent ready = new ManualResetEvent(false);
             Thread thread = new Thread(() =>
             {
-                made = new Control();
-                IntPtr handle = made.Handle;
-                ready.Set();
-                Application.Run();
+                try
+                {
+                    made = new Control();
+                    IntPtr handle = made.Handle;
+                    // Ready only once the message loop runs, so that no test invokes before it.
+                    made.BeginInvoke(new Action(() => ready.Set()));
+                    Application.Run();
+                }
+                catch (Exception e)
+                {
+                    failed = e;
+                    ready.Set();
+                }
             });
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             ready.WaitOne();
+            if (failed != null)
+            {
+                throw new InvalidOperationException("the UI thread failed", failed);
+            }
             return made;
         }
 
@@ -92,10 +106,14 @@ namespace ServoTool.Tests
             Run(() => { });
         }
 
+        /// <summary>
+        /// Connects and waits for the first real-time block, which the form asks for only once the
+        /// reads that the connection queued have all been answered.
+        /// </summary>
         public void Connect()
         {
             Click("Button_OperateSerial");
-            WaitFor(() => Text("label_UidVer") != "xxxx" && !Text("label_elecoffsetVal").StartsWith("x"));
+            WaitFor(() => Text("label_UidVer") != "xxxx" && Text("label_BusVoltageVal") != "00.00V");
         }
 
         public static void WaitFor(Func<bool> condition, int seconds = 10)

@@ -24,6 +24,7 @@ namespace Drive
         private const byte flash_kib = 64;
 
         private byte[] user_para;
+        private byte address;   // a device address written takes effect at restart, as the form's tip says
         private byte[] motor_para;
         private byte[] motion_para;
 
@@ -41,6 +42,7 @@ namespace Drive
         public Drive()
         {
             RestoreDefaults();
+            address = user_para[14];
         }
 
         /// <summary>
@@ -84,12 +86,12 @@ namespace Drive
         }
 
         /// <summary>
-        /// Answers one whole frame whose CRC has been checked, or returns null when it gets no reply.
+        /// Answers one whole frame whose CRC has been checked, when it is sent to this drive's address
+        /// or to address 0; returns null when it gets no reply.
         /// </summary>
         public byte[] Handle(byte[] frame)
         {
-            byte addr = frame[2];
-            if (addr != 0 && addr != user_para[14])
+            if (frame[2] != 0 && frame[2] != address)
             {
                 return null;
             }
@@ -99,6 +101,7 @@ namespace Drive
             switch (frame[3])
             {
                 case 0:
+                    address = user_para[14];
                     return null;
                 case 1:
                     return Reply(frame, new byte[] { 2, 0, 0x2D, 0x01 }.Concat(mcu_name).Concat(new byte[] { flash_kib }).ToArray());
