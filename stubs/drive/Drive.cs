@@ -17,7 +17,8 @@ namespace Drive
         private const int counts_per_turn = 16384;
         private const ushort bus_voltage = 2400;   // 24.00 V
 
-        // Versions, then the RS485 and CAN protocol bytes; a nonzero second CAN byte offers CANopen.
+        // Boot, software and hardware versions, then the RS485 and CAN protocol bytes; a nonzero
+        // second CAN byte offers CANopen. Command 1 reports the first two versions too.
         private static readonly byte[] version_info = { 2, 0, 0x2D, 0x01, 0x02, 0x01, 0x01, 0x02, 0x01, 0x01 };
         private static readonly byte[] uid = { 0x53, 0x49, 0x4D, 0x00, 0x11, 0x22, 0x33, 0x44, 0x55, 0x66, 0x77, 0x88 };
         private static readonly byte[] mcu_name = Encoding.ASCII.GetBytes("SIMMCU01");
@@ -104,7 +105,7 @@ namespace Drive
                     address = user_para[14];
                     return null;
                 case 1:
-                    return Reply(frame, new byte[] { 2, 0, 0x2D, 0x01 }.Concat(mcu_name).Concat(new byte[] { flash_kib }).ToArray());
+                    return Reply(frame, version_info.Take(4).Concat(mcu_name).Concat(new byte[] { flash_kib }).ToArray());
                 case 10:
                     return Reply(frame, version_info.Concat(uid).ToArray());
                 case 11:
