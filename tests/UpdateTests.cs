@@ -2,6 +2,7 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using System.Threading;
 using Xunit;
 
 namespace ServoTool.Tests
@@ -43,17 +44,23 @@ namespace ServoTool.Tests
         }
 
         [Fact]
-        public void SelectAtAddressZeroOnlyLoadsTheFile()
+        public void AtAddressZeroTheFileIsOnlyLoadedAndSentUnanswered()
         {
             using (VirtualPort port = VirtualPort.WithDrive())
             using (FormHost form = new FormHost())
             {
                 form.Set("numericUpDown_ConnectAddr", 0);
-                form.Connect();
+                form.Click("Button_OperateSerial");
                 form.Click("button_ReadRevInfo");
-                string text = Select(form, Image("SIMMCU01", 300, "OTHERMCU"));
+                string text = Select(form, Image("SIMMCU01", 1000, "OTHERMCU"));
                 Assert.Contains("Please ensure the validity of the file!", text);
                 Assert.DoesNotContain("File Check", text);
+
+                form.Click("button_WriteBinFile");
+                FormHost.WaitFor(() => form.Text("textBox_UpdateState").Contains("Firmware sending completed!"));
+                Thread.Sleep(500);
+                text = form.Text("textBox_UpdateState");
+                Assert.EndsWith("->Init Writing:\r\n++++++++Firmware sending completed! \r\n", text);
             }
         }
 

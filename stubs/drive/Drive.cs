@@ -1,7 +1,9 @@
 // Stand-in for the servo drive, which is a device and not part of this program. It reads the form's
 // frames on standard input and writes the replies on standard output; socat joins it to a virtual
 // serial port. It keeps the parameters written to it and the state that the motion commands set,
-// and reports them back. Its versions, UID, MCU name and flash size are its own.
+// and reports them back. A frame sent to address 0, the broadcast, is carried out as one sent to
+// its own address, and nothing is sent back for it. Its versions, UID, MCU name and flash size are
+// its own.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -87,8 +89,9 @@ namespace Drive
         }
 
         /// <summary>
-        /// Answers one whole frame whose CRC has been checked, when it is sent to this drive's address
-        /// or to address 0; returns null when it gets no reply.
+        /// Carries out one whole frame whose CRC has been checked, when it is sent to this drive's
+        /// address or to address 0, and returns its reply; returns null when it gets none. Main sends
+        /// no reply to address 0.
         /// </summary>
         public byte[] Handle(byte[] frame)
         {
@@ -308,7 +311,7 @@ namespace Drive
                     }
                     pending.RemoveRange(0, frame.Length);
                     byte[] reply = drive.Handle(frame);
-                    if (reply != null)
+                    if (reply != null && frame[2] != 0)
                     {
                         output.Write(reply, 0, reply.Length);
                         output.Flush();
