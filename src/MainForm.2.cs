@@ -746,12 +746,12 @@ namespace ZE300
 
                         if (index_of != -1)
                         {
-                            name_md5 = bin_file_name.Substring(index_of + 1, 32);
+                            name_md5 = bin_file_name.Substring(index_of + 1, Math.Min(32, bin_file_name.Length - index_of - 1));
                             bin_md5 = string.Join("", GetMD5Hash(binchar).Select(b => b.ToString("x2")).ToArray());
 
                         }
 
-                        if (name_md5 == bin_md5)
+                        if ((index_of != -1) && (name_md5 == bin_md5))
                         {
                             is_valid_file = true;
                         }
@@ -772,7 +772,7 @@ namespace ZE300
                             }
 
                             byte[] temp = new byte[8];
-                            if (binchar.Length > temp.Length)
+                            if (binchar.Length >= 20 + temp.Length)
                             {
                                 // These are the fixed 8 bytes starting at file offset 20, where
                                 // the image is expected to carry its MCU identifier.
@@ -780,7 +780,7 @@ namespace ZE300
                                 bin_file_physical = string.Concat(System.Text.Encoding.UTF8.GetString(temp).ToCharArray());
                             }
 
-                            if (bin_file_physical.Contains(bin_file_mcu) &&
+                            if ((bin_file_mcu != "") && bin_file_physical.Contains(bin_file_mcu) &&
                                 mcu_name_str_board.Contains(bin_file_mcu)
                                 )
                             {

@@ -394,8 +394,8 @@ namespace ZE300
                 if (serialPort.IsOpen)
                 {
                     byte[] rx_buf = new byte[256];
-                    int len = serialPort.BytesToRead;
-                    // Whatever is buffered is treated as one frame. Fewer than 7 or more than 256
+                    int len = Math.Min(serialPort.BytesToRead, rx_buf.Length);
+                    // Whatever is buffered, up to 256 bytes, is treated as one frame. Fewer than 7
                     // bytes are left unread in the port buffer for a later event.
                     if ((len >= 7) && (len <= 256))
                     {
@@ -506,10 +506,10 @@ namespace ZE300
             byte Gr = Convert.ToByte(numericUpDown_MotorGr.Value);
 
 
-            // The name occupies bytes 0 to 15. Its encoded bytes are copied by character count, so
-            // the name must fit in 16 bytes or the copy throws.
+            // The name occupies bytes 0 to 15. Its UTF-8 bytes, which DataReceived_Handler decodes
+            // on read, must fit in 16 bytes or the copy throws.
             byte[] data = new byte[30];
-            Array.ConstrainedCopy(System.Text.Encoding.Default.GetBytes(MotorName), 0, data, 0, MotorName.Length);
+            Array.ConstrainedCopy(System.Text.Encoding.UTF8.GetBytes(MotorName), 0, data, 0, System.Text.Encoding.UTF8.GetByteCount(MotorName));
             data[16] = MotorNpp;
             // Floats are written in machine byte order by BitConverter. The decoder in
             // DataReceived_Handler reads them back the same way.
@@ -539,12 +539,13 @@ namespace ZE300
                 string jsonFileName = jsonFileStream.FileName;
                 if (jsonFileName != "")
                 {
-                    String jsonFileText = File.ReadAllText(jsonFileName);
-                    // Every value is expected as a string. Missing keys or numbers that don't
-                    // parse end up in the catch and show the format warning.
-                    JSONObject jsonData = JSONConvert.DeserializeObject(jsonFileText);
                     try
                     {
+                        String jsonFileText = File.ReadAllText(jsonFileName);
+                        // Every value is expected as a string. A file that can't be read or parsed,
+                        // missing keys or numbers that don't parse end up in the catch and show
+                        // the format warning.
+                        JSONObject jsonData = JSONConvert.DeserializeObject(jsonFileText);
                         textBox_motorName.Text = (string)jsonData["Name"];
                         numericUpDown_motorNpp.Value = Convert.ToDecimal(byte.Parse((string)jsonData["NPP"]));
                         numericUpDown_motorRs.Value = Convert.ToDecimal(float.Parse((string)jsonData["RS"]));

@@ -71,6 +71,6 @@ namespace ZE300
         static int get_realtime_times = 0;
         // 创建处理队列
         static Queue queue_tx = new Queue();
-        static Queue queue_rx = new Queue();
+        static Queue queue_rx = Queue.Synchronized(new Queue());
     }
 }

@@ -40,6 +40,16 @@ namespace ServoTool.Tests
                 Assert.Contains("File Check Error!", Select(form, tampered));
                 Assert.Contains("File Check Error!", Select(form, Image("SIMMCU01", 300, "OTHERMCU")));
                 Assert.Contains("File Check Error!", Select(form, Image("SIMMCU01", 65537, "SIMMCU01")));
+
+                // A good image under names with a short MD5, with no '$' and with no '_'.
+                string good = Image("SIMMCU01", 300, "SIMMCU01");
+                string md5 = Path.GetFileNameWithoutExtension(good).Split('$')[1];
+                foreach (string name in new[] { "SIMMCU01_fw$" + md5.Substring(0, 8), "SIMMCU01_fw", "SIMMCU01fw$" + md5 })
+                {
+                    string renamed = Path.Combine(Path.GetTempPath(), name + ".bin");
+                    File.Copy(good, renamed, true);
+                    Assert.Contains("File Check Error!", Select(form, renamed));
+                }
             }
         }
 
