@@ -507,9 +507,9 @@ namespace ZE300
 
 
             // The name occupies bytes 0 to 15. Its UTF-8 bytes, which DataReceived_Handler decodes
-            // on read, must fit in 16 bytes or the copy throws.
+            // on read, are copied up to 16, so a longer name is cut there.
             byte[] data = new byte[30];
-            Array.ConstrainedCopy(System.Text.Encoding.UTF8.GetBytes(MotorName), 0, data, 0, System.Text.Encoding.UTF8.GetByteCount(MotorName));
+            Array.ConstrainedCopy(System.Text.Encoding.UTF8.GetBytes(MotorName), 0, data, 0, Math.Min(16, System.Text.Encoding.UTF8.GetByteCount(MotorName)));
             data[16] = MotorNpp;
             // Floats are written in machine byte order by BitConverter. The decoder in
             // DataReceived_Handler reads them back the same way.

@@ -56,6 +56,14 @@ namespace ServoTool.Tests
                 }
                 Assert.Equal(10, form.Value("numericUpDown_motorNpp"));
                 Assert.Equal(0.25m, form.Value("numericUpDown_motorRs"));
+
+                // A name longer than its 16 bytes is cut there, with the rest of the block kept.
+                FormHost.Run(() => name.Text = "ABCDEFGHIJKLMNOPQRSTUVWXYZ01234");
+                form.Click("button__WriteAndSaveMotorPara");
+                FormHost.Run(() => name.Text = "");
+                form.Click("button_ReadMotorPara");
+                FormHost.WaitFor(() => form.Text("textBox_motorName") == "ABCDEFGHIJKLMNOP");
+                Assert.Equal(10, form.Value("numericUpDown_motorNpp"));
             }
         }
 
