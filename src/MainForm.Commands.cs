@@ -22,16 +22,16 @@ namespace ZE300
             if (rx_buf.Length >= 7)
             {
                 int dataLen = rx_buf.Length;
-                byte headr = rx_buf[0];
-                byte ver = rx_buf[2];
-                byte cmd = rx_buf[3];
+                byte headr = rx_buf[(int)ProtocolStruct.eHeader];
+                byte ver = rx_buf[(int)ProtocolStruct.eDevAddr];
+                byte cmd = rx_buf[(int)ProtocolStruct.eCmd];
                 byte Len = rx_buf[4];
 
                 // A frame is header 0xAC, byte 1, device address, command, payload length Len, Len
                 // payload bytes, then a CRC16 stored low byte first. So a whole frame is Len + 7
                 // bytes. Replies from any address other than the one selected in the connect box
                 // are dropped.
-                if ((headr == 0xAC) && (ver == Convert.ToByte(numericUpDown_ConnectAddr.Value)) && (dataLen >= (Len + 5 + 2)))
+                if ((headr == rx_protocol_header) && (ver == Convert.ToByte(numericUpDown_ConnectAddr.Value)) && (dataLen >= (Len + 5 + 2)))
                 {
                     // The CRC covers header through payload (Len + 5 bytes). Both values are
                     // assembled low byte first, so the bytes of the computed and the received CRC
@@ -44,7 +44,7 @@ namespace ZE300
                         // Only a reply whose byte 1 and command byte match the last frame sent
                         // under acknowledgement ends the wait. Any other valid frame is still
                         // decoded below but leaves the resend timer running.
-                        if (rx_buf[1] == resend_buf[1] && rx_buf[3] == resend_buf[3])
+                        if (rx_buf[(int)ProtocolStruct.ePackSn] == resend_buf[(int)ProtocolStruct.ePackSn] && cmd == resend_buf[(int)ProtocolStruct.eCmd])
                         {
                             wait_ack = false;
                         }
@@ -58,9 +58,9 @@ namespace ZE300
                         }
                         // Each case checks Len against its fixed layout before reading fields. A
                         // reply with the right command but a wrong length is silently ignored.
-                        switch (cmd)
+                        switch ((CmdStruct)cmd)
                         {
-                            case 1:
+                            case CmdStruct.eGetSoftwareVer:
                                 if (Len == 13)
                                 {
                                     UInt16 BootVer = (ushort)((ushort)(((ushort)Data[0]) | (((ushort)Data[1]) << 8)));
@@ -87,7 +87,7 @@ namespace ZE300
                                     }
                                 }
                                 break;
-                            case 10:                                //返回设备固件信息
+                            case CmdStruct.eGetVerInfo:                 //返回设备固件信息
                                 if (Len == 22)
                                 {
                                     int BootVer = (Int32)(((ushort)Data[0]) | (((ushort)Data[1]) << 8));
@@ -120,14 +120,14 @@ namespace ZE300
                                     isConnBoardSuccess = true;
                                 }
                                 break;
-                            case 11:                                //读取数据信息，返回当前数据及数据状态信息
-                            case 30:
-                            case 32:
-                            case 33:
-                            case 34:
-                            case 35:
-                            case 36:
-                            case 47:
+                            case CmdStruct.eGetRealtimeInfo:            //读取数据信息，返回当前数据及数据状态信息
+                            case CmdStruct.eStartCalibEncoder:
+                            case CmdStruct.eTorqueCtrl:
+                            case CmdStruct.eVelocityCtrl:
+                            case CmdStruct.eAbsolutePositionCtrl:
+                            case CmdStruct.eRelativePositionCtrl:
+                            case CmdStruct.eShortestHomePosition:
+                            case CmdStruct.eDisableCtrl:
                                 // All commands grouped here answer with the same 22-byte real-time
                                 // status block, so each of them refreshes the gauge, charts and
                                 // labels.
@@ -196,8 +196,8 @@ namespace ZE300
                                     label_FaultCodeVal.Text = "0x" + FaultCode.ToString("X2");
                                 }
                                 break;
-                            case 16:                                //读用户参数，返回用户参数
-                            case 17:
+                            case CmdStruct.eGetUserPara:                //读用户参数，返回用户参数
+                            case CmdStruct.eWriteAndSaveUserPara:
                                 // Bytes 10 to 25 of this reply hold the same fields in the same
                                 // order as the 16-byte block written by button_SaveUserPara_Click.
                                 // Bytes 0 to 9 are read-only offsets.
@@ -291,8 +291,8 @@ namespace ZE300
                                     numericUpDown_OverTemperTimes.Value = Convert.ToDecimal(OverTemperTimes);
                                 }
                                 break;
-                            case 18:                                //读电机参数，返回电机参数
-                            case 19:
+                            case CmdStruct.eGetMotorPara:               //读电机参数，返回电机参数
+                            case CmdStruct.eWriteAndSaveMotorPara:
                                 // The motor block is a 16-byte name, then the pole-pair count,
                                 // three little-endian floats Rs, L and Kt at offsets 17, 21 and
                                 // 25, and the gear ratio at 29.
@@ -317,9 +317,9 @@ namespace ZE300
                                     numericUpDown_MotorGr.Value = Convert.ToDecimal(Gr);
                                 }
                                 break;
-                            case 20:                                //读运控参数，返回运控参数
-                            case 21:
-                            case 22:
+                            case CmdStruct.eGetMotionCtrlPara:          //读运控参数，返回运控参数
+                            case CmdStruct.eWriteMotionCtrlPara:
+                            case CmdStruct.eWriteAndSaveMotionCtrlPara:
                                 // The position limit arrives in hundredths and the velocity limit
                                 // in thousandths. button_GetMotionCtrlParaFromGUI applies the
                                 // inverse scaling.
@@ -343,12 +343,12 @@ namespace ZE300
                             // The board is ready for firmware. Resetting the block counter and
                             // setting writebin_now makes timer_handler_Tick start sending blocks
                             // from block 0.
-                            case 253:
+                            case CmdStruct.eStartUpdate:
                                 writebin_num = 0;
                                 writebin_now = true;
                                 textBox_UpdateState.AppendText("->Start Writing:\r\n");
                                 break;
-                            case 254:
+                            case CmdStruct.eWriteUpdateData:
                                 // One character per acknowledged block: '-' means accepted, '!'
                                 // means the board reported a nonzero status.
                                 if (Data[0] == 0)
@@ -360,7 +360,7 @@ namespace ZE300
                                     textBox_UpdateState.AppendText("!");
                                 }
                                 break;
-                            case 255:
+                            case CmdStruct.eCheckUpdateData:
                                 textBox_UpdateState.AppendText("\r\n");
                                 if (Data[0] == 0)
                                 {
@@ -746,15 +746,15 @@ namespace ZE300
                             txbuf = (byte[])queue_tx.Dequeue();
                             // Restart frames and frames to address 0 are sent once without waiting
                             // for an acknowledgement. All others start the resend cycle.
-                            if ((txbuf[3] != (byte)CmdStruct.eRestart) && (txbuf[2] != 0))
+                            if ((txbuf[(int)ProtocolStruct.eCmd] != (byte)CmdStruct.eRestart) && (txbuf[(int)ProtocolStruct.eDevAddr] != 0))
                             {
-                                timeout_num = 6;
+                                timeout_num = max_timout_num;
                                 wait_ack = true;
                                 resend_buf = txbuf;
                             }
                             else
                             {
-                                if (txbuf[3] == (byte)CmdStruct.eRestart)
+                                if (txbuf[(int)ProtocolStruct.eCmd] == (byte)CmdStruct.eRestart)
                                 {
                                     isRestartCmd = true;
                                 }

@@ -501,9 +501,9 @@ namespace ZE300
 
                             // The same command 10 is queued three times in a row on connect, so
                             // one lost frame does not stop the link from being set up.
-                            TransmitProtocolCmd(10, null, 0);
-                            TransmitProtocolCmd(10, null, 0);
-                            TransmitProtocolCmd(10, null, 0);
+                            TransmitProtocolCmd((byte)CmdStruct.eGetVerInfo, null, 0);
+                            TransmitProtocolCmd((byte)CmdStruct.eGetVerInfo, null, 0);
+                            TransmitProtocolCmd((byte)CmdStruct.eGetVerInfo, null, 0);
                             Button_OperateSerial.Text = "Disconnect";
                             Button_OperateSerial.ForeColor = Color.Red;
                             ComboBox_COM.Enabled = false;
@@ -550,12 +550,12 @@ namespace ZE300
 
             if (serialPort.IsOpen)
             {
-                header[0] = 0xAE;
+                header[(int)ProtocolStruct.eHeader] = tx_protocol_header;
                 // The byte counter wraps from 255 back to 0, so the packet number only tells apart
                 // frames that are close together.
-                header[1] = tx_pack_num++;
-                header[2] = Convert.ToByte(numericUpDown_ConnectAddr.Value);
-                header[3] = cmd;
+                header[(int)ProtocolStruct.ePackSn] = tx_pack_num++;
+                header[(int)ProtocolStruct.eDevAddr] = Convert.ToByte(numericUpDown_ConnectAddr.Value);
+                header[(int)ProtocolStruct.eCmd] = cmd;
                 header[4] = data_len;
 
                 if (data_len != 0)
@@ -680,7 +680,7 @@ namespace ZE300
         /// </summary>
         private void button_readRevInfo_Click(object sender, EventArgs e)
         {
-            TransmitProtocolCmd(1, null, 0);
+            TransmitProtocolCmd((byte)CmdStruct.eGetSoftwareVer, null, 0);
 
             if ((serialPort.IsOpen) && (Convert.ToByte(numericUpDown_ConnectAddr.Value) == 0))
             {
@@ -828,7 +828,7 @@ namespace ZE300
             if (bin_file_path != "")
             {
                 textBox_UpdateState.AppendText("->Init Writing:\r\n");
-                TransmitProtocolCmd(253, null, 0);  // enter boot mode
+                TransmitProtocolCmd((byte)CmdStruct.eStartUpdate, null, 0);  // enter boot mode
 
                 timeout_num = 100;
 
@@ -852,12 +852,12 @@ namespace ZE300
 
         private void button_Update_Click(object sender, EventArgs e)
         {
-            TransmitProtocolCmd(0, null, 0);
+            TransmitProtocolCmd((byte)CmdStruct.eRestart, null, 0);
         }
 
         private void button_ResetFault_Click(object sender, EventArgs e)
         {
-            TransmitProtocolCmd(15, null, 0);
+            TransmitProtocolCmd((byte)CmdStruct.eResetFault, null, 0);
         }
 
     }

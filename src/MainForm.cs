@@ -17,8 +17,8 @@ namespace ZE300
         private const byte tx_protocol_header = 0xAE;
         private const byte rx_protocol_header = 0xAC;
         /// <summary>
-        /// Limit on how many timeouts are counted. The counter is timeout_num, shown next to
-        /// label_commTimeOut.
+        /// Where timeout_num starts when a frame begins to wait for its reply; timer_uartcomm_Tick
+        /// counts it down and gives up below zero.
         /// </summary>
         private const byte max_timout_num = 6;
         /// <summary>
