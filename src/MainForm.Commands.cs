@@ -37,8 +37,8 @@ namespace ZE300
                     // assembled low byte first, so the bytes of the computed and the received CRC
                     // are compared in the same order.
                     byte[] crcTemp = Cal_crc16(rx_buf, Len + 5);
-                    UInt16 crcVal1 = (UInt16)((((ushort)crcTemp[1]) << 8) | ((ushort)crcTemp[0]));
-                    UInt16 crcVal2 = (UInt16)((((ushort)rx_buf[Len + 6]) << 8) | ((ushort)rx_buf[Len + 5]));
+                    UInt16 crcVal1 = (UInt16)((crcTemp[1] << 8) | crcTemp[0]);
+                    UInt16 crcVal2 = (UInt16)((rx_buf[Len + 6] << 8) | rx_buf[Len + 5]);
                     if (crcVal1 == crcVal2)
                     {
                         // Only a reply whose byte 1 and command byte match the last frame sent
@@ -63,11 +63,11 @@ namespace ZE300
                             case CmdStruct.eGetSoftwareVer:
                                 if (Len == 13)
                                 {
-                                    UInt16 BootVer = (ushort)((ushort)(((ushort)Data[0]) | (((ushort)Data[1]) << 8)));
-                                    UInt16 SoftVer = (ushort)((ushort)(((ushort)Data[2]) | (((ushort)Data[3]) << 8)));
+                                    UInt16 BootVer = (ushort)(Data[0] | (Data[1] << 8));
+                                    UInt16 SoftVer = (ushort)(Data[2] | (Data[3] << 8));
                                     byte[] temp8Byte = new byte[8];
                                     Array.ConstrainedCopy(Data, 4, temp8Byte, 0, 8);
-                                    mcu_name_str_board = string.Concat(Encoding.UTF8.GetString(temp8Byte).ToCharArray());
+                                    mcu_name_str_board = Encoding.UTF8.GetString(temp8Byte);
                                     // The last byte gives flash size in KiB, e.g. 64 becomes 65536
                                     // bytes.
                                     mcu_flash_size = Data[12] * 1024;
@@ -90,20 +90,19 @@ namespace ZE300
                             case CmdStruct.eGetVerInfo:                 //返回设备固件信息
                                 if (Len == 22)
                                 {
-                                    int BootVer = (Int32)(((ushort)Data[0]) | (((ushort)Data[1]) << 8));
-                                    int SoftVer = (Int32)(((ushort)Data[2]) | (((ushort)Data[3]) << 8));
-                                    int HardVer = (Int32)(((ushort)Data[4]) | (((ushort)Data[5]) << 8));
-                                    byte Protocol_485Ver1 = (byte)Data[6];
-                                    byte Protocol_485Ver2 = (byte)Data[7];
-                                    byte Protocol_canVer1 = (byte)Data[8];
-                                    byte Protocol_canVer2 = (byte)Data[9];
+                                    int BootVer = Data[0] | (Data[1] << 8);
+                                    int SoftVer = Data[2] | (Data[3] << 8);
+                                    int HardVer = Data[4] | (Data[5] << 8);
+                                    byte Protocol_485Ver1 = Data[6];
+                                    byte Protocol_485Ver2 = Data[7];
+                                    byte Protocol_canVer1 = Data[8];
+                                    byte Protocol_canVer2 = Data[9];
                                     byte[] UID = new byte[12];
                                     Array.ConstrainedCopy(Data, 10, UID, 0, 12);
 
                                     label_BootVer.Text = BootVer.ToString();
                                     label_SoftwareVer.Text = SoftVer.ToString();
                                     label_HardwareVer.Text = HardVer.ToString("X4");
-                                    label_485ProtocolVer.Text = Protocol_485Ver1.ToString("X2") + "-" + Protocol_485Ver2.ToString("X2");
                                     label_485ProtocolVer.Text = Protocol_485Ver1.ToString("X2") + "-" + Protocol_485Ver2.ToString("X2");
                                     label_CanProtocolVer.Text = Protocol_canVer1.ToString("X2") + "-" + Protocol_canVer2.ToString("X2");
                                     label_UidVer.Text = BitConverter.ToString(UID).Replace("-", "");
@@ -133,20 +132,21 @@ namespace ZE300
                                 // labels.
                                 if (Len == 22)
                                 {
-                                    UInt16 RawValue = (ushort)(((ushort)Data[0]) | (((ushort)Data[1]) << 8));
+                                    UInt16 RawValue = (ushort)(Data[0] | (Data[1] << 8));
                                     // Position, velocity and Iq are 32-bit little-endian values.
-                                    // Casting the assembled bits to Int32 keeps their sign.
-                                    int Position = (Int32)(((ushort)Data[2]) | (((ushort)Data[3]) << 8) | (((ushort)Data[4]) << 16) | (((ushort)Data[5]) << 24));
-                                    int Velocity = (Int32)(((ushort)Data[6]) | (((ushort)Data[7]) << 8) | (((ushort)Data[8]) << 16) | (((ushort)Data[9]) << 24));
+                                    // The top byte lands in the int's sign bit, which keeps their
+                                    // sign.
+                                    int Position = Data[2] | (Data[3] << 8) | (Data[4] << 16) | (Data[5] << 24);
+                                    int Velocity = Data[6] | (Data[7] << 8) | (Data[8] << 16) | (Data[9] << 24);
                                     // Iq arrives scaled by 1000, e.g. 1500 becomes 1.5 A.
                                     // button_torqueCtrl_Click uses the same scale.
-                                    float Iq = (Int32)((((ushort)Data[10]) | (((ushort)Data[11]) << 8) | (((ushort)Data[12]) << 16) | (((ushort)Data[13]) << 24))) / 1000.0f;
-                                    UInt16 BusVoltage = (ushort)(((ushort)Data[14]) | (((ushort)Data[15]) << 8));
-                                    UInt16 BusCurrent = (ushort)(((ushort)Data[16]) | (((ushort)Data[17]) << 8));
-                                    byte Temperature = (byte)Data[18];
-                                    byte RunMode = (byte)Data[19];
-                                    byte MotorStatus = (byte)Data[20];
-                                    byte FaultCode = (byte)Data[21];
+                                    float Iq = (Data[10] | (Data[11] << 8) | (Data[12] << 16) | (Data[13] << 24)) / 1000.0f;
+                                    UInt16 BusVoltage = (ushort)(Data[14] | (Data[15] << 8));
+                                    UInt16 BusCurrent = (ushort)(Data[16] | (Data[17] << 8));
+                                    byte Temperature = Data[18];
+                                    byte RunMode = Data[19];
+                                    byte MotorStatus = Data[20];
+                                    byte FaultCode = Data[21];
 
                                     get_realtime_times++;
                                     // One revolution is 16384 counts, e.g. 4096 counts becomes
@@ -203,25 +203,25 @@ namespace ZE300
                                 // Bytes 0 to 9 are read-only offsets.
                                 if (Len == 26)
                                 {
-                                    UInt16 elecoffset = (ushort)(((ushort)Data[0]) | (((ushort)Data[1]) << 8));
-                                    UInt16 mecoffset = (ushort)(((ushort)Data[2]) | (((ushort)Data[3]) << 8));
-                                    UInt16 phaseAoffset = (ushort)(((ushort)Data[4]) | (((ushort)Data[5]) << 8));
-                                    UInt16 phaseBoffset = (ushort)(((ushort)Data[6]) | (((ushort)Data[7]) << 8));
-                                    UInt16 phaseCoffset = (ushort)(((ushort)Data[8]) | (((ushort)Data[9]) << 8));
-                                    byte EncoderType = (byte)Data[10];
-                                    byte EncoderDir = (byte)Data[11];
-                                    byte IsEnOuterPosSensor = (byte)Data[12];
-                                    byte EncoderSmootTimes = (byte)Data[13];
-                                    byte DeviceAddr = (byte)Data[14];
-                                    byte Rs485Baurate = (byte)Data[15];
-                                    byte CanBaurate = (byte)Data[16];
-                                    byte CanOpen = (byte)Data[17];
-                                    UInt16 MaxBusVoltage = (ushort)(((ushort)Data[18]) | (((ushort)Data[19]) << 8));
-                                    byte OverVoltageTimes = (byte)Data[20];
-                                    UInt16 MaxBusCurrent = (ushort)(((ushort)Data[21]) | (((ushort)Data[22]) << 8));
-                                    byte OverCurrentTimes = (byte)Data[23];
-                                    byte MaxTemper = (byte)Data[24];
-                                    byte OverTemperTimes = (byte)Data[25];
+                                    UInt16 elecoffset = (ushort)(Data[0] | (Data[1] << 8));
+                                    UInt16 mecoffset = (ushort)(Data[2] | (Data[3] << 8));
+                                    UInt16 phaseAoffset = (ushort)(Data[4] | (Data[5] << 8));
+                                    UInt16 phaseBoffset = (ushort)(Data[6] | (Data[7] << 8));
+                                    UInt16 phaseCoffset = (ushort)(Data[8] | (Data[9] << 8));
+                                    byte EncoderType = Data[10];
+                                    byte EncoderDir = Data[11];
+                                    byte IsEnOuterPosSensor = Data[12];
+                                    byte EncoderSmootTimes = Data[13];
+                                    byte DeviceAddr = Data[14];
+                                    byte Rs485Baurate = Data[15];
+                                    byte CanBaurate = Data[16];
+                                    byte CanOpen = Data[17];
+                                    UInt16 MaxBusVoltage = (ushort)(Data[18] | (Data[19] << 8));
+                                    byte OverVoltageTimes = Data[20];
+                                    UInt16 MaxBusCurrent = (ushort)(Data[21] | (Data[22] << 8));
+                                    byte OverCurrentTimes = Data[23];
+                                    byte MaxTemper = Data[24];
+                                    byte OverTemperTimes = Data[25];
 
                                     label_elecoffsetVal.Text = elecoffset.ToString();
                                     label_mecoffsetVal.Text = mecoffset.ToString();
@@ -256,7 +256,7 @@ namespace ZE300
                                     }
                                     // The filter constant is stored in hundredths, e.g. 5 shows as
                                     // 0.05.
-                                    numericUpDown_VelTc.Value = Convert.ToDecimal(EncoderSmootTimes * 1.0 / 100.0);
+                                    numericUpDown_VelTc.Value = Convert.ToDecimal(EncoderSmootTimes / 100.0);
                                     numericUpDown_DeviceAddr.Value = Convert.ToDecimal(DeviceAddr);
                                     if(Rs485Baurate < comboBox_rs485Baurate.Items.Count)
                                     {
@@ -283,8 +283,8 @@ namespace ZE300
                                     // Assigning a NumericUpDown value outside its Minimum and
                                     // Maximum throws, so a reply outside the control ranges stops
                                     // processing of this frame.
-                                    numericUpDown_maxBusVoltage.Value = Convert.ToDecimal(MaxBusVoltage * 1.0 / 100.0);
-                                    numericUpDown_maxBusCurrent.Value = Convert.ToDecimal(MaxBusCurrent * 1.0 / 100.0);
+                                    numericUpDown_maxBusVoltage.Value = Convert.ToDecimal(MaxBusVoltage / 100.0);
+                                    numericUpDown_maxBusCurrent.Value = Convert.ToDecimal(MaxBusCurrent / 100.0);
                                     numericUpDown_maxTemper.Value = Convert.ToDecimal(MaxTemper);
                                     numericUpDown_OverVoltageTimes.Value = Convert.ToDecimal(OverVoltageTimes);
                                     numericUpDown_OverCurrentTimes.Value = Convert.ToDecimal(OverCurrentTimes);
@@ -303,11 +303,11 @@ namespace ZE300
                                     // The name is decoded over all 16 bytes, so any padding bytes
                                     // become part of the text.
                                     String MotorName = Encoding.UTF8.GetString(temp16Byte);
-                                    byte Npp = (byte)Data[16];
-                                    float Rs = (float)BitConverter.ToSingle(Data, 17);
-                                    float L = (float)BitConverter.ToSingle(Data, 21);
-                                    float Kt = (float)BitConverter.ToSingle(Data, 25);
-                                    byte Gr = (byte)Data[29];
+                                    byte Npp = Data[16];
+                                    float Rs = BitConverter.ToSingle(Data, 17);
+                                    float L = BitConverter.ToSingle(Data, 21);
+                                    float Kt = BitConverter.ToSingle(Data, 25);
+                                    byte Gr = Data[29];
 
                                     textBox_motorName.Text = MotorName;
                                     numericUpDown_motorNpp.Value = Convert.ToDecimal(Npp);
@@ -325,12 +325,12 @@ namespace ZE300
                                 // inverse scaling.
                                 if (Len == 24)
                                 {
-                                    float PosKp = (float)BitConverter.ToSingle(Data, 0);
-                                    float PosKi = (float)BitConverter.ToSingle(Data, 4);
-                                    float PosLimit = (UInt32)BitConverter.ToUInt32(Data, 8) / 100.0f;
-                                    float VelKp = (float)BitConverter.ToSingle(Data, 12);
-                                    float VelKi = (float)BitConverter.ToSingle(Data, 16);
-                                    float VelLimit = (UInt32)BitConverter.ToUInt32(Data, 20) / 1000.0f;
+                                    float PosKp = BitConverter.ToSingle(Data, 0);
+                                    float PosKi = BitConverter.ToSingle(Data, 4);
+                                    float PosLimit = BitConverter.ToUInt32(Data, 8) / 100.0f;
+                                    float VelKp = BitConverter.ToSingle(Data, 12);
+                                    float VelKi = BitConverter.ToSingle(Data, 16);
+                                    float VelLimit = BitConverter.ToUInt32(Data, 20) / 1000.0f;
 
                                     numericUpDown_PosKp.Value = Convert.ToDecimal(PosKp);
                                     numericUpDown_PosKi.Value = Convert.ToDecimal(PosKi);

@@ -777,7 +777,7 @@ namespace ZE300
                                 // These are the fixed 8 bytes starting at file offset 20, where
                                 // the image is expected to carry its MCU identifier.
                                 Array.ConstrainedCopy(binchar, 20, temp, 0, 8);
-                                bin_file_physical = string.Concat(System.Text.Encoding.UTF8.GetString(temp).ToCharArray());
+                                bin_file_physical = Encoding.UTF8.GetString(temp);
                             }
 
                             if ((bin_file_mcu != "") && bin_file_physical.Contains(bin_file_mcu) &&
