@@ -22,8 +22,8 @@ namespace ZE300
             if (rx_buf.Length >= 7)
             {
                 int dataLen = rx_buf.Length;
-                byte headr = rx_buf[(int)ProtocolStruct.eHeader];
-                byte ver = rx_buf[(int)ProtocolStruct.eDevAddr];
+                byte header = rx_buf[(int)ProtocolStruct.eHeader];
+                byte addr = rx_buf[(int)ProtocolStruct.eDevAddr];
                 byte cmd = rx_buf[(int)ProtocolStruct.eCmd];
                 byte Len = rx_buf[4];
 
@@ -31,7 +31,7 @@ namespace ZE300
                 // payload bytes, then a CRC16 stored low byte first. So a whole frame is Len + 7
                 // bytes. Replies from any address other than the one selected in the connect box
                 // are dropped.
-                if ((headr == rx_protocol_header) && (ver == Convert.ToByte(numericUpDown_ConnectAddr.Value)) && (dataLen >= (Len + 5 + 2)))
+                if ((header == rx_protocol_header) && (addr == Convert.ToByte(numericUpDown_ConnectAddr.Value)) && (dataLen >= (Len + 5 + 2)))
                 {
                     // The CRC covers header through payload (Len + 5 bytes). Both values are
                     // assembled low byte first, so the bytes of the computed and the received CRC
@@ -321,7 +321,7 @@ namespace ZE300
                             case CmdStruct.eWriteMotionCtrlPara:
                             case CmdStruct.eWriteAndSaveMotionCtrlPara:
                                 // The position limit arrives in hundredths and the velocity limit
-                                // in thousandths. button_GetMotionCtrlParaFromGUI applies the
+                                // in thousandths. GetMotionCtrlParaFromGUI applies the
                                 // inverse scaling.
                                 if (Len == 24)
                                 {
@@ -522,21 +522,21 @@ namespace ZE300
 
         private void button_BrowseJsonFile_Click(object sender, EventArgs e)
         {
-            OpenFileDialog jsonFileStream = new OpenFileDialog();
+            OpenFileDialog jsonFileDialog = new OpenFileDialog();
             if (app_language == "Chinese")
             {
-                jsonFileStream.Title = "选择电机参数";
+                jsonFileDialog.Title = "选择电机参数";
             }
             else
             {
-                jsonFileStream.Title = "Choose MotorPara";
+                jsonFileDialog.Title = "Choose MotorPara";
             }
-            jsonFileStream.Filter = "json files (*.json)|*.json";
-            jsonFileStream.RestoreDirectory = true;
+            jsonFileDialog.Filter = "json files (*.json)|*.json";
+            jsonFileDialog.RestoreDirectory = true;
 
-            if (jsonFileStream.ShowDialog() == DialogResult.OK)
+            if (jsonFileDialog.ShowDialog() == DialogResult.OK)
             {
-                string jsonFileName = jsonFileStream.FileName;
+                string jsonFileName = jsonFileDialog.FileName;
                 if (jsonFileName != "")
                 {
                     try
@@ -570,7 +570,7 @@ namespace ZE300
         /// floats, limits as scaled UInt32. E.g. a position limit of 12.34 becomes 1234 and a
         /// velocity limit of 1.5 becomes 1500.
         /// </summary>
-        private byte[] button_GetMotionCtrlParaFromGUI()
+        private byte[] GetMotionCtrlParaFromGUI()
         {
             float PosKp = Convert.ToSingle(numericUpDown_PosKp.Value);
             float PosKi = Convert.ToSingle(numericUpDown_PosKi.Value);
@@ -590,12 +590,12 @@ namespace ZE300
         }
         private void button_WriteMotionCtrlPara_Click(object sender, EventArgs e)
         {
-            byte[] data = button_GetMotionCtrlParaFromGUI();
+            byte[] data = GetMotionCtrlParaFromGUI();
             TransmitProtocolCmd((byte)CmdStruct.eWriteMotionCtrlPara, data, (byte)data.Length);
         }
         private void button_SaveMotionCtrlPara_Click(object sender, EventArgs e)
         {
-            byte[] data = button_GetMotionCtrlParaFromGUI();
+            byte[] data = GetMotionCtrlParaFromGUI();
             TransmitProtocolCmd((byte)CmdStruct.eWriteAndSaveMotionCtrlPara, data, (byte)data.Length);
         }
 

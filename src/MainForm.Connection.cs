@@ -42,7 +42,7 @@ namespace ZE300
                 label_FaultCode.Text = cn_label_FaultCode_text;
                 toolTip.SetToolTip(label_FaultCodeVal, cn_label_FaultCodeVal_toolTip_Text);
                 label_Rawangle.Text = cn_label_Rawangle_text;
-                label_Position.Text = cn_label_label_Position_text;
+                label_Position.Text = cn_label_Position_text;
                 label_Velocity.Text = cn_label_Velocity_text;
                 label_Iq.Text = cn_label_Iq_text;
 
@@ -55,7 +55,7 @@ namespace ZE300
                 label_TabconfigTip.Text = cn_label_configTip_text;
                 label_Encoder.Text = cn_label_Encoder_text;
                 label_changeDir.Text = cn_label_changeDir_text;
-                label_EnableOuterPosSensor.Text = cn_label_CalibTwice_text;
+                label_EnableOuterPosSensor.Text = cn_label_EnableOuterPosSensor_text;
                 label_lpf.Text = cn_label_lpf_text;
                 label_DeviceAddr.Text = cn_label_DeviceAddr_text;
                 label_Rs485Baud.Text = cn_label_Rs485Baud_text;
@@ -137,7 +137,7 @@ namespace ZE300
                 // Rebuilding the items drops the current selection, which is why index 0 is
                 // selected again after both branches.
                 comboBox_PosCtrlType.Items.Clear();
-                // 5. 绑定数组到 ComboBox
+                // 绑定数组到 ComboBox
                 comboBox_PosCtrlType.Items.AddRange(
                     new object[] { cn_comboBox_PosCtrlType_items1_text, cn_comboBox_PosCtrlType_items2_text });
 
@@ -156,7 +156,7 @@ namespace ZE300
                 label_Boot.Text = en_label_Boot_text;
                 button_language.Text = en_button_language_text;
 
-                groupBox_RealtimeInfo.Text = en_label_RealtimeInfo_text;
+                groupBox_RealtimeInfo.Text = en_groupBox_RealtimeInfo_text;
                 label_BusVoltage.Text = en_label_BusVoltage_text;
                 label_BusCurrent.Text = en_label_BusCurrent_text;
                 label_Temperature.Text = en_label_Temperature_text;
@@ -165,7 +165,7 @@ namespace ZE300
                 label_FaultCode.Text = en_label_FaultCode_text;
                 toolTip.SetToolTip(label_FaultCodeVal, en_label_FaultCodeVal_toolTip_Text);
                 label_Rawangle.Text = en_label_Rawangle_text;
-                label_Position.Text = en_label_label_Position_text;
+                label_Position.Text = en_label_Position_text;
                 label_Velocity.Text = en_label_Velocity_text;
                 label_Iq.Text = en_label_Iq_text;
 
@@ -176,7 +176,7 @@ namespace ZE300
                 label_TabconfigTip.Text = en_label_configTip_text;
                 label_Encoder.Text = en_label_Encoder_text;
                 label_changeDir.Text = en_label_changeDir_text;
-                label_EnableOuterPosSensor.Text = en_label_CalibTwice_text;
+                label_EnableOuterPosSensor.Text = en_label_EnableOuterPosSensor_text;
                 label_lpf.Text = en_label_lpf_text;
                 label_DeviceAddr.Text = en_label_DeviceAddr_text;
                 label_Rs485Baud.Text = en_label_Rs485Baud_text;
@@ -258,7 +258,7 @@ namespace ZE300
                 label_PosControlTip.Text = en_label_PosControlTip_text;
 
                 comboBox_PosCtrlType.Items.Clear();
-                // 5. 绑定数组到 ComboBox
+                // 绑定数组到 ComboBox
                 comboBox_PosCtrlType.Items.AddRange(
                     new object[] { en_comboBox_PosCtrlType_items1_text, en_comboBox_PosCtrlType_items2_text }
                 );
@@ -491,9 +491,9 @@ namespace ZE300
                             // The tick period scales inversely with baud rate and uses integer
                             // division, e.g. 1800000 / 115200 = 15 ms and 1800000 / 9600 = 187 ms.
                             // Both timers share it.
-                            int timer = 1800000 / serialPort.BaudRate;
-                            timer_uartcomm.Interval = timer;
-                            timer_handler.Interval = timer;
+                            int interval = 1800000 / serialPort.BaudRate;
+                            timer_uartcomm.Interval = interval;
+                            timer_handler.Interval = interval;
 
                             // 使能定时器
                             timer_uartcomm.Enabled = true;

@@ -56,7 +56,7 @@ namespace ZE300
         private string cn_label_FaultCodeVal_toolTip_Text;
 
         private string cn_label_Rawangle_text;
-        private string cn_label_label_Position_text;
+        private string cn_label_Position_text;
         private string cn_label_Velocity_text;
         private string cn_label_Iq_text;
 
@@ -68,7 +68,7 @@ namespace ZE300
         private string cn_label_configTip_text;
         private string cn_label_Encoder_text;
         private string cn_label_changeDir_text;
-        private string cn_label_CalibTwice_text;
+        private string cn_label_EnableOuterPosSensor_text;
         private string cn_label_lpf_text;
         private string cn_label_DeviceAddr_text;
         private string cn_label_Rs485Baud_text;
@@ -353,7 +353,7 @@ namespace ZE300
         /// </summary>
         private string en_button_language_text = "简体中文";
 
-        private string en_label_RealtimeInfo_text = "Real Time Info";
+        private string en_groupBox_RealtimeInfo_text = "Real Time Info";
         private string en_label_BusVoltage_text = "Bus Voltage:";
         private string en_label_BusCurrent_text = "Bus Current:";
         private string en_label_Temperature_text = "Temperature:";
@@ -373,7 +373,7 @@ namespace ZE300
                                                             "\r\n0x80-Software Fault";
 
         private string en_label_Rawangle_text = "Single Turn Angle:";
-        private string en_label_label_Position_text = "Multi Turn Angle:";
+        private string en_label_Position_text = "Multi Turn Angle:";
         private string en_label_Velocity_text = "Velocity:";
         private string en_label_Iq_text = "Iq Current:";
 
@@ -385,7 +385,7 @@ namespace ZE300
         private string en_label_configTip_text = "Tip: After modifying the blue font parameters, a restart is required to take effect.";
         private string en_label_Encoder_text = "Encoder:";
         private string en_label_changeDir_text = "Change Direction:";
-        private string en_label_CalibTwice_text = "Enable 2nd Encoder:";
+        private string en_label_EnableOuterPosSensor_text = "Enable 2nd Encoder:";
         private string en_label_lpf_text = "Velocity LPF-tf:";
         private string en_label_DeviceAddr_text = "Device Address:";
         private string en_label_Rs485Baud_text = "RS485 Baud:";
@@ -521,7 +521,7 @@ namespace ZE300
             cn_label_FaultCodeVal_toolTip_Text = toolTip.GetToolTip(label_FaultCodeVal);
 
             cn_label_Rawangle_text = label_Rawangle.Text;
-            cn_label_label_Position_text = label_Position.Text;
+            cn_label_Position_text = label_Position.Text;
             cn_label_Velocity_text = label_Velocity.Text;
             cn_label_Iq_text = label_Iq.Text;
 
@@ -535,7 +535,7 @@ namespace ZE300
             cn_label_configTip_text = label_TabconfigTip.Text;
             cn_label_Encoder_text = label_Encoder.Text;
             cn_label_changeDir_text = label_changeDir.Text;
-            cn_label_CalibTwice_text = label_EnableOuterPosSensor.Text;
+            cn_label_EnableOuterPosSensor_text = label_EnableOuterPosSensor.Text;
             cn_label_lpf_text = label_lpf.Text;
             cn_label_DeviceAddr_text = label_DeviceAddr.Text;
             cn_label_Rs485Baud_text = label_Rs485Baud.Text;
