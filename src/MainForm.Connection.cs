@@ -599,12 +599,11 @@ namespace ZE300
         private static byte[] Cal_crc16(byte[] calc_data, int data_len)
         {
             byte[] crc_value = new byte[2];
-            byte[] data = calc_data;
             int num = 0xffff;
 
             for (int e = 0; e < data_len; e++)
             {
-                num = num ^ data[e];
+                num = num ^ calc_data[e];
                 for (byte b = 0; b < 8; b++)
                 {
                     int flag = num & 0x0001;
